@@ -6,25 +6,15 @@ using System.Windows.Forms;
 using tgui.actions;
 using System.IO;
 using tgui.utils;
-using tgui.input;
 using Newtonsoft.Json;
-using SharpDX.DirectInput;
 using System.Text.RegularExpressions;
 using tgui.data;
 using System.Drawing.Imaging;
 using Newtonsoft.Json.Linq;
 using static tgui.data.UIConsts;
-using tgui.processor;
 using static tgui.Program;
 using tgui.lang;
-using tgui.capture;
-using Effect = tgui.data.UIConsts.Effect;
-using tgui.webserver;
-using tgui.network.discovery;
-using tgui.input.eyex;
 using System.Runtime.InteropServices;
-using static tgui.webserver.ActionWebServer;
-using tgui_lib.actions.inputclient;
 
 namespace tgui.forms
 {

@@ -9,10 +9,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Newtonsoft.Json;
-using tgui.sound;
 using System.Collections.Generic;
-using SharpDX.DirectInput;
-using tgui.extras;
 
 namespace tgui.forms {
     public partial class MainForm : Form {

@@ -1,24 +1,12 @@
 using System;
 using System.Windows.Forms;
-using TGServer;
-using SharpDX.DirectInput;
 using System.Net;
 using System.Net.Sockets;
-using tgui.wifi;
-using tgui.usb;
 using tgui.data;
-using tgui.iface;
 using tgui.lang;
 using tgui.actions;
-using tgui.control;
-using tgui.control.graphical;
-using tgui.daemon;
-using tgui.hotspot;
 using Microsoft.Win32;
-using tgui.conf;
-using tglib.lib.hacking;
 using tglib.data;
-using tgui.njoy;
 namespace tgui.forms {
     public partial class MainForm : Form {
         internal delegate void HotspotActivity(bool active, string ssid = null, string pwd = null);

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using tgui.utils;
-using tgui.lib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using tgui.data;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TGConfig;
 
 using tgui.forms;
 using tgui.Properties;
@@ -11,7 +10,7 @@ namespace tgui.utils
     {
         internal static void customize(SimpleForm simpleForm)
         {
-            simpleForm.garvadexPictureBox.BackgroundImage = Properties.Resources.title;
+            simpleForm.trinusPictureBox.BackgroundImage = Properties.Resources.title;
             simpleForm.BackgroundImage = Properties.Resources.simpleBackground;
         }
         internal static void customize(MainForm mainForm)

@@ -1,9 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using tgui.input;
-using tgui.logic;
-using tgui.logic.server;
 using Microsoft.Win32;
 namespace tgui.video
 {
