@@ -59,8 +59,8 @@ namespace tgui.Properties
  {""name"": ""Cardboard_6in"", ""absValues"": true, ""scaleX"": 1000, ""scaleY"": 1000, ""scaleInX"": 1000, ""scaleInY"": 1000, ""screenCenterX"": 500, ""screenCenterY"": 500, ""lensCenterX"": 500, ""lensCenterY"": 500, ""warpX"": 1000, ""warpY"": 1000, ""warpZ"": 1000, ""warpW"": 1000, ""chroma"": 1000}
 ],
 ""profiles"": [
- {""name"": ""Desktop"", ""sensor"": ""mouse"", ""video"": ""c_""},
- {""name"": ""SteamVR game"", ""sensor"": ""none"", ""video"": ""d_""}
+ {""name"": ""Desktop"", ""sensor"": ""mouse"", ""video"": ""c_bitmap""},
+ {""name"": ""Game"", ""sensor"": ""freetrack_a"", ""video"": ""d_bitmap""}
 ]
 }")]
         public string dynamicData { get { return (string)this["dynamicData"]; } set { this["dynamicData"] = value; } }
