@@ -275,7 +275,7 @@ namespace tgui.forms {
         private List<float[]> loadHudFix() {
             List<float[]> list = new List<float[]>();
             String text = null;
-            hudFixComboBox.UIThread(() => text = hudFixComboBox.Items[hudFixComboBox.SelectedIndex].ToString());
+            hudFixComboBox.UIThread(() => text = hudFixComboBox.SelectedItem?.ToString());
             // "<Disabled>" yields an empty list, meaning no HUD fixes are applied.
             if ("<Disabled>".Equals(text)) {
                 return list;

@@ -250,7 +250,7 @@ namespace tgui.video
         /// <summary>
         /// Set overriden resolution for TGVid
         /// </summary>
-        internal void setResolution(int w, int h)
+        internal override void setResolution(int w, int h)
         {
             if (phoneVR != null)
             {
