@@ -16,6 +16,18 @@ namespace tgui.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Every value is set before saving: Mono writes a setting still at its default as empty.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("")]
         public string configFile { get { return (string)this["configFile"]; } set { this["configFile"] = value; } }
 

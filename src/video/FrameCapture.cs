@@ -70,19 +70,7 @@ namespace tgui.video
                 case UISettings.CaptureMode.STEAMVR: capture = new FrameCaptureSteamVR(); break;
                 default: capture = new FrameCaptureFast(); break;
             }
-            capture.settings = settings;
-            capture.sendCmd = sendCmd;
-            capture.uiManager = uiManager;
-            capture.currentCaptureMode = settings.captureMode.captureMode;
-            capture.minMsPerFrame = 1000 / Math.Max(1, settings.maxFps);
-            capture.fake3dMode = settings.fake3dMode;
-            capture.targetWidth = settings.targetWidth;
-            capture.targetHeight = settings.targetHeight;
-            capture.m_Scales = Enumerable.Range(0, QUALITY_LEVELS)
-                .Select(quality => new UISettings { qualitySize = quality }.qualityScaling)
-                .Select(scaling => new Resolution { width = (int)(settings.targetWidth * scaling), height = (int)(settings.targetHeight * scaling) })
-                .ToArray();
-            capture.hudFixes = settings.hudFixes;
+            capture.init(settings, sendCmd, uiManager);
             return capture;
         }
 
@@ -90,6 +78,23 @@ namespace tgui.video
         {
             public int width;
             public int height;
+        }
+
+        protected void init(UISettings settings, DeliverClientCmd sendCmd, UIManager uiManager)
+        {
+            this.settings = settings;
+            this.sendCmd = sendCmd;
+            this.uiManager = uiManager;
+            this.currentCaptureMode = settings.captureMode.captureMode;
+            this.minMsPerFrame = 1000 / settings.maxFps;
+            this.fake3dMode = settings.fake3dMode;
+            this.targetWidth = settings.targetWidth;
+            this.targetHeight = settings.targetHeight;
+            this.m_Scales = Enumerable.Range(0, QUALITY_LEVELS)
+                .Select(quality => new UISettings { qualitySize = quality }.qualityScaling)
+                .Select(scaling => new Resolution { width = (int)(settings.targetWidth * scaling), height = (int)(settings.targetHeight * scaling) })
+                .ToArray();
+            this.hudFixes = settings.hudFixes;
         }
 
         public abstract void start();

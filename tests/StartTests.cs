@@ -1,0 +1,49 @@
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using tgui.actions;
+using Xunit;
+
+namespace tgui.Tests
+{
+    [Collection("program")]
+    public class StartTests
+    {
+        private readonly ProgramFixture program;
+
+        public StartTests(ProgramFixture program)
+        {
+            this.program = program;
+        }
+
+        [Fact]
+        public void MainWindowComesUpInitialised()
+        {
+            Assert.True(program.onUI(() => program.mainForm.Visible));
+            Assert.Equal("Trinus VR Server 2.1.5", program.onUI(() => program.mainForm.Text));
+            Assert.Equal("Buy the full version to remove the limits of the free one.", program.find<Label>("purchaseDescriptionLabel").Text);
+            var headmounts = program.find<ComboBox>("headmountComboBox");
+            Assert.Equal(new[] { "Custom_Any", "Cardboard_5in", "Cardboard_6in" }, program.onUI(() => headmounts.Items.Cast<string>().ToArray()));
+            Assert.Equal("D1", program.find<Button>("leftActionButton").Text);
+            Assert.Equal("D4", UIManager.getActionProcessor().getAction(ActionProcessor.ACTION.SENSOR_RESET).actionName);
+        }
+
+        [Fact]
+        public void GrabbedKeyBecomesTheActionAndIsSavedInTheProfile()
+        {
+            var button = program.find<Button>("rightActionButton");
+            var tabs = program.find<TabControl>("tabs");
+            program.onUI(() => { tabs.SelectedTab = (TabPage)button.Parent; button.PerformClick(); return 0; });
+            Assert.Equal("...", program.onUI(() => button.Text));
+
+            var keyDown = Message.Create(button.Handle, 0x100, (System.IntPtr)(int)Keys.F7, System.IntPtr.Zero);
+            Assert.True(UIManager.getActionProcessor().PreFilterMessage(ref keyDown));
+
+            Assert.Equal("F7", program.onUI(() => button.Text));
+            var profile = JObject.Parse(program.mainForm.serialiseJson());
+            var saved = JObject.Parse((string)profile["rightActionButton"]);
+            Assert.Equal("F7", (string)saved["actionName"]);
+            Assert.Equal("keyboard", (string)saved["deviceId"]);
+        }
+    }
+}
