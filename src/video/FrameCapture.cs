@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
@@ -364,9 +365,12 @@ namespace tgui.video
                 horizontal <= 0 ? 0 : cutX * zoom[0] / horizontal,
                 vertical <= 0 ? 0 : cutY * zoom[2] / vertical,
                 w - cutX, h - cutY);
+            // The whole frame is drawn enlarged so that the visible part covers it.
+            float scaleX = w / visible.Width;
+            float scaleY = h / visible.Height;
             using (Bitmap copy = (Bitmap)container.b.Clone())
             {
-                container.g.DrawImage(copy, new RectangleF(0, 0, w, h), visible, GraphicsUnit.Pixel);
+                container.g.DrawImage(copy, new RectangleF(-visible.X * scaleX, -visible.Y * scaleY, w * scaleX, h * scaleY));
             }
         }
 
@@ -383,6 +387,8 @@ namespace tgui.video
             }
             int w = container.b.Width;
             int h = container.b.Height;
+            // The parts are opaque; copying only where they land leaves the rest of the frame.
+            container.g.CompositingMode = CompositingMode.SourceOver;
             foreach (float[] fix in fixes)
             {
                 Rectangle source = Rectangle.Intersect(new Rectangle(0, 0, w, h), Rectangle.Round(new RectangleF(fix[0] * w, fix[1] * h, fix[2] * w, fix[3] * h)));
@@ -395,6 +401,7 @@ namespace tgui.video
                     container.g.DrawImage(part, new RectangleF(fix[4] * w, fix[5] * h, fix[6] * w, fix[7] * h));
                 }
             }
+            container.g.CompositingMode = CompositingMode.SourceCopy;
         }
 
         private void drawCursor(ImageContainer container)
@@ -402,7 +409,9 @@ namespace tgui.video
             Point cursor = Cursor.Position;
             float x = (cursor.X - screenArea.Left) * container.b.Width / (float)Math.Max(1, screenArea.Width);
             float y = (cursor.Y - screenArea.Top) * container.b.Height / (float)Math.Max(1, screenArea.Height);
+            container.g.CompositingMode = CompositingMode.SourceOver;
             Cursors.Default.Draw(container.g, new Rectangle((int)x, (int)y, Cursors.Default.Size.Width, Cursors.Default.Size.Height));
+            container.g.CompositingMode = CompositingMode.SourceCopy;
         }
 
         /// <summary>

@@ -1,0 +1,172 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
+using tgui.data;
+using tgui.video;
+using Xunit;
+
+namespace tgui.Tests
+{
+    [Collection("program")]
+    public class CaptureTests
+    {
+        private readonly ProgramFixture program;
+
+        public CaptureTests(ProgramFixture program)
+        {
+            this.program = program;
+        }
+
+        /// <summary>A General capture of a given area, in place of the foreground window.</summary>
+        private class AreaCapture : FrameCapture
+        {
+            internal Rectangle area;
+
+            internal AreaCapture(UISettings settings, Rectangle area)
+            {
+                this.area = area;
+                init(settings, null, null);
+                active = true;
+            }
+
+            protected override Rectangle findCaptureArea() => area;
+            public override void start() { }
+            internal bool runSetup() => setup();
+            internal bool resample => shouldResample;
+            internal User32.RECT input => inputArea;
+
+            internal ImageContainer take() => getContainer();
+            internal void giveBack(ImageContainer container) => cancelDelivery(container);
+
+            internal void deliver(Color left, Color right, Rectangle mark, Color markColor)
+            {
+                ImageContainer container = getContainer();
+                int w = container.b.Width, h = container.b.Height;
+                container.g.FillRectangle(new SolidBrush(left), 0, 0, w / 2, h);
+                container.g.FillRectangle(new SolidBrush(right), w / 2, 0, w - w / 2, h);
+                container.g.FillRectangle(new SolidBrush(markColor), mark);
+                prepareDelivery(container);
+            }
+        }
+
+        private static UISettings settings(int qualitySize = 0, int fake3dMode = 2)
+        {
+            return new UISettings
+            {
+                captureMode = UISettings.CaptureMode.getCaptureMode(UISettings.CaptureMode.FORM_INDEX_FAST),
+                maxFps = 60, targetWidth = 1920, targetHeight = 1080, qualitySize = qualitySize, fake3dMode = fake3dMode
+            };
+        }
+
+        [Fact]
+        public void EachCaptureModeGetsItsCapture()
+        {
+            var s = settings();
+            s.captureMode = UISettings.CaptureMode.getCaptureMode(0);
+            Assert.IsType<FrameCaptureFast>(FrameCapture.getInstance(s, null, null));
+            s.captureMode = UISettings.CaptureMode.getCaptureMode(1);
+            Assert.IsType<FrameCaptureCompatible>(FrameCapture.getInstance(s, null, null));
+            s.captureMode = UISettings.CaptureMode.getCaptureMode(3);
+            Assert.IsType<FrameCaptureHook>(FrameCapture.getInstance(s, null, null));
+            s.captureMode = UISettings.CaptureMode.getCaptureMode(4);
+            Assert.IsType<FrameCaptureSteamVR>(FrameCapture.getInstance(s, null, null));
+        }
+
+        [Fact]
+        public void OutputSizeFollowsQualityAndPhoneWithoutUpscaling()
+        {
+            var full = new AreaCapture(settings(qualitySize: 0), new Rectangle(0, 0, 1280, 720));
+            Assert.True(full.runSetup());
+            Assert.False(full.resample);
+            Assert.True(full.take().sameSize(1280, 720));
+
+            var low = new AreaCapture(settings(qualitySize: 6), new Rectangle(0, 0, 1280, 720));
+            Assert.True(low.runSetup());
+            Assert.True(low.resample);
+            Assert.True(low.take().sameSize(710, 399));
+
+            // A single view shown to both eyes needs only half the phone's width.
+            var fake3d = new AreaCapture(settings(qualitySize: 6, fake3dMode: 0), new Rectangle(0, 0, 1280, 720));
+            Assert.True(fake3d.runSetup());
+            Assert.True(fake3d.take().sameSize(355, 399));
+
+            Assert.False(new AreaCapture(settings(), Rectangle.Empty).runSetup());
+        }
+
+        [Fact]
+        public void ContainersAreReusedUntilTheSizeChanges()
+        {
+            var capture = new AreaCapture(settings(), new Rectangle(0, 0, 200, 100));
+            capture.runSetup();
+            ImageContainer first = capture.take();
+            capture.giveBack(first);
+            capture.runSetup();
+            var kept = new List<Bitmap> { capture.take().b, capture.take().b, capture.take().b };
+            Assert.Contains(first.b, kept);
+
+            capture.area = new Rectangle(0, 0, 300, 100);
+            capture.runSetup();
+            ImageContainer rebuilt = capture.take();
+            Assert.True(rebuilt.sameSize(300, 100));
+            Assert.DoesNotContain(rebuilt.b, kept);
+        }
+
+        [Fact]
+        public void HudFixDrawsTheSourceAreaAgainAtTheDestination()
+        {
+            var capture = new AreaCapture(settings(), new Rectangle(0, 0, 100, 100));
+            capture.runSetup();
+            capture.setHudFixes(new List<float[]> { new float[] { 0, 0, 0.2f, 0.2f, 0.6f, 0.6f, 0.2f, 0.2f } });
+
+            capture.deliver(Color.White, Color.White, new Rectangle(0, 0, 20, 20), Color.Red);
+
+            Bitmap frame = capture.deliverBitmap();
+            Assert.Equal(Color.Red.ToArgb(), frame.GetPixel(70, 70).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), frame.GetPixel(10, 10).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), frame.GetPixel(50, 50).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), capture.getBitmapCopy().GetPixel(70, 70).ToArgb());
+        }
+
+        [Fact]
+        public void BordersTrimTheAreaAndZoomShowsPartOfTheFrame()
+        {
+            var capture = new AreaCapture(settings(), new Rectangle(0, 0, 300, 100));
+            capture.setDisplaySize(10, 20, 5, 0, 0, 0, 0, 0);
+            capture.runSetup();
+            Assert.Equal(10, capture.input.left);
+            Assert.Equal(280, capture.input.right);
+            Assert.Equal(5, capture.input.top);
+            Assert.True(capture.take().sameSize(270, 95));
+
+            // Trackbar 200 without the centre pivot: 150%, all of the cut at the end.
+            capture.setDisplaySize(0, 0, 0, 0, 0, 1, 0, 0);
+            capture.runSetup();
+            capture.deliver(Color.Red, Color.Blue, Rectangle.Empty, Color.Red);
+            Bitmap frame = capture.deliverBitmap();
+            Assert.Equal(Color.Red.ToArgb(), frame.GetPixel(180, 50).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), frame.GetPixel(290, 50).ToArgb());
+        }
+
+        [Fact]
+        public void CompatibleCaptureDeliversScreenFramesAtMostAtMaxFps()
+        {
+            UISettings s = program.mainForm.getSettings();
+            s.captureMode = UISettings.CaptureMode.getCaptureMode(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE);
+            s.maxFps = 20;
+            s.targetWidth = 1920;
+            s.targetHeight = 1080;
+            int key = 0;
+            FrameCapture capture = FrameCapture.getInstance(s, (k, v) => key = k, program.uiManager);
+            capture.start();
+            Thread.Sleep(2500);
+            Size frame = capture.deliverBitmap().Size;
+            int rate = capture.captureFrameRate;
+            capture.deliverCmdCallback(14, 0);
+            capture.stop();
+
+            Assert.Equal(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Size, frame);
+            Assert.InRange(rate, 1, 21);
+            Assert.Equal(14, key);
+        }
+    }
+}
