@@ -52,7 +52,12 @@ namespace tgui.Tests
 
         public void Dispose()
         {
-            mainForm.BeginInvoke((MethodInvoker)mainForm.Close);
+            // Someone who has streamed gets the exit survey instead of the exit.
+            mainForm.BeginInvoke((MethodInvoker)(() =>
+            {
+                mainForm.Close();
+                Application.Exit();
+            }));
             uiThread.Join(20000);
         }
     }
