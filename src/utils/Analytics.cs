@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using tgui.data;
 
 namespace tgui.utils
@@ -10,6 +11,7 @@ namespace tgui.utils
     {
         private static Analytics instance;
 
+        private readonly List<string> reports = new List<string>();
         private bool sessionRunning = false;
         private int sessionsCompleted = 0;
 
@@ -22,10 +24,19 @@ namespace tgui.utils
             return instance;
         }
 
+        private void report(string what)
+        {
+            lock (reports)
+            {
+                reports.Add(what);
+            }
+            Utils.miniLog("Analytics: " + what);
+        }
+
         public void startSession()
         {
             sessionRunning = true;
-            Utils.miniLog("Analytics: session started");
+            report("session started");
         }
 
         /// <summary>
@@ -38,27 +49,27 @@ namespace tgui.utils
                 sessionsCompleted++;
             }
             sessionRunning = false;
-            Utils.miniLog("Analytics: session stopped, capture " + settings.captureMode.name + ", sensor " + settings.sensorType.name + ", hotspot " + hotspot + ", fps " + avgFps + ", sps " + avgSps);
+            report("session stopped, capture " + settings.captureMode.name + ", sensor " + settings.sensorType.name + ", hotspot " + hotspot + ", fps " + avgFps + ", sps " + avgSps);
         }
 
         public void lastDevice(string device)
         {
-            Utils.miniLog("Analytics: device " + device);
+            report("device " + device);
         }
 
         public void fullVersion(bool full)
         {
-            Utils.miniLog("Analytics: full version " + full);
+            report("full version " + full);
         }
 
         public void headmount(string name)
         {
-            Utils.miniLog("Analytics: headmount " + name);
+            report("headmount " + name);
         }
 
         public void guideCompleted(string guide)
         {
-            Utils.miniLog("Analytics: guide completed " + guide);
+            report("guide completed " + guide);
         }
 
         /// <summary>
