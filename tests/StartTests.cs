@@ -20,7 +20,7 @@ namespace tgui.Tests
         public void MainWindowComesUpInitialised()
         {
             Assert.True(program.onUI(() => program.mainForm.Visible));
-            Assert.Equal("Trinus VR Server 2.1.5", program.onUI(() => program.mainForm.Text));
+            Assert.EndsWith(" 2.1.5", program.onUI(() => program.mainForm.Text));
             Assert.Equal("Buy the full version to remove the limits of the free one.", program.find<Label>("purchaseDescriptionLabel").Text);
             var headmounts = program.find<ComboBox>("headmountComboBox");
             Assert.Equal(new[] { "Custom_Any", "Cardboard_5in", "Cardboard_6in" }, program.onUI(() => headmounts.Items.Cast<string>().ToArray()));

@@ -155,7 +155,7 @@ namespace tglib
         }
 
         /// <summary>
-        /// Saves the last frame of a running session as a PNG in Documents/TrinusVR.
+        /// Saves the last frame of a running session as a PNG in the program's folder under Documents.
         /// </summary>
         public void takeScreenshot()
         {
