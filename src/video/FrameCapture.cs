@@ -208,7 +208,7 @@ namespace tgui.video
         {
             lock (imageContainerBuffer)
             {
-                if (imageContainerBuffer.Count > 0 && targetRuntimeWidth == w && targetRuntimeHeight == h)
+                if (targetRuntimeWidth == w && targetRuntimeHeight == h)
                 {
                     return true;
                 }
@@ -235,6 +235,8 @@ namespace tgui.video
                 imageContainerBuffer.Clear();
                 latest.dispose();
                 latest = default(ImageContainer);
+                targetRuntimeWidth = 0;
+                targetRuntimeHeight = 0;
             }
         }
 
