@@ -33,7 +33,6 @@ namespace tgui.actions
 
         private readonly Dictionary<ACTION, ActionData> actions = new Dictionary<ACTION, ActionData>();
         private readonly Dictionary<string, string> positionKeys = new Dictionary<string, string>();
-        private readonly Dictionary<ACTION, Button> buttons = new Dictionary<ACTION, Button>();
         private Control uiControl;
         private bool filterAdded;
         private Button grabButton;
@@ -54,7 +53,6 @@ namespace tgui.actions
         internal void grabAction(Button button, ACTION action, string deviceId, string actionName)
         {
             actions[action] = new ActionData { deviceId = deviceId, actionName = actionName };
-            buttons[action] = button;
             show(button, actionName);
         }
 
