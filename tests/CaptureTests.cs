@@ -18,7 +18,7 @@ namespace tgui.Tests
         }
 
         /// <summary>A General capture of a given area, in place of the foreground window.</summary>
-        private class AreaCapture : FrameCapture
+        internal class AreaCapture : FrameCapture
         {
             internal Rectangle area;
 
@@ -49,7 +49,7 @@ namespace tgui.Tests
             }
         }
 
-        private static UISettings settings(int qualitySize = 0, int fake3dMode = 2)
+        internal static UISettings settings(int qualitySize = 0, int fake3dMode = 2)
         {
             return new UISettings
             {
@@ -145,6 +145,15 @@ namespace tgui.Tests
             Bitmap frame = capture.deliverBitmap();
             Assert.Equal(Color.Red.ToArgb(), frame.GetPixel(180, 50).ToArgb());
             Assert.Equal(Color.Blue.ToArgb(), frame.GetPixel(290, 50).ToArgb());
+
+            // Trackbar 0 with the centre pivot: 50%, the whole area at half size in the middle.
+            capture.setDisplaySize(0, 0, 0, 0, -0.5f, -0.5f, -0.5f, -0.5f);
+            capture.deliver(Color.Red, Color.Blue, Rectangle.Empty, Color.Red);
+            frame = capture.deliverBitmap();
+            Assert.Equal(Color.Red.ToArgb(), frame.GetPixel(100, 50).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), frame.GetPixel(200, 50).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), frame.GetPixel(10, 50).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), frame.GetPixel(200, 10).ToArgb());
         }
 
         [Fact]
@@ -162,11 +171,19 @@ namespace tgui.Tests
             Size frame = capture.deliverBitmap().Size;
             int rate = capture.captureFrameRate;
             capture.deliverCmdCallback(14, 0);
+            // A crop during the session changes the next frames.
+            capture.setDisplaySize(80, 0, 0, 0, 0, 0, 0, 0);
+            Thread.Sleep(2500);
+            Size cropped = capture.deliverBitmap().Size;
             capture.stop();
+            Thread.Sleep(500);
 
-            Assert.Equal(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Size, frame);
+            Size screen = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Size;
+            Assert.Equal(screen, frame);
+            Assert.Equal(new Size(screen.Width - 80, screen.Height), cropped);
             Assert.InRange(rate, 1, 21);
             Assert.Equal(14, key);
+            Assert.Null(capture.getBitmapCopy());
         }
     }
 }

@@ -1,4 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.IO.MemoryMappedFiles;
 using System.Windows.Forms;
 using FreePIE.Core.Plugins.MemoryMapping;
@@ -51,8 +56,117 @@ namespace tgui.Tests
         public void EachSessionGetsTheReceiverItsOutputNeeds()
         {
             Assert.IsType<SteamVRSensorReceive>(SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, UISettings.SensorMode.FORM_INDEX_VIREIO), null));
-            Assert.IsType<VireioSensorReceive>(SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_VIREIO), null));
-            Assert.Null(SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_MOUSE), null));
+            var expected = new Dictionary<int, Type>
+            {
+                { UISettings.SensorMode.FORM_INDEX_MOUSE, typeof(MouseSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_MOUSE_LOCK, typeof(MouseSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_FREETRACK, typeof(FreeTrackSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_FREETRACK_ALT, typeof(FreeTrackSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_TRACKIR, typeof(FreeTrackSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_AUTO, typeof(FreeTrackSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_FREEPIEIO, typeof(FreePieSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_OPENTRACK_REDIRECT, typeof(OpenTrackSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_DESKTOP, typeof(DesktopSensorReceive) },
+                { UISettings.SensorMode.FORM_INDEX_VIREIO, typeof(VireioSensorReceive) },
+            };
+            foreach (var mode in expected)
+            {
+                Assert.IsType(mode.Value, SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, mode.Key), null));
+            }
+            Assert.Null(SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_NONE), null));
+            Assert.Null(SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_FREEPIE_REDIRECT), null));
+        }
+
+        [Fact]
+        public void MouseFollowsTheScaledTurnAndHoldsStillWhileIgnored()
+        {
+            UISettings s = settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_MOUSE);
+            SensorReceive receiver = SensorReceive.getInstance(s, UIManager.getInstance());
+            receiver.setScale(new[] { 1, 1, 1, 62, 31, 31 });
+            receiver.start();
+            Cursor.Position = new Point(500, 500);
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, 0, 0, 0 });
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, 1, -1, 0 });
+            Assert.Equal(new Point(460, 520), Cursor.Position);
+
+            s.precisionMouse = true;
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, 2, -1, 0 });
+            Assert.Equal(new Point(450, 520), Cursor.Position);
+
+            receiver.sensorCmdCallback(SensorReceive.CMD_IGNORE, 1);
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, 30, -1, 0 });
+            receiver.sensorCmdCallback(SensorReceive.CMD_IGNORE, 0);
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, 30, -1, 0 });
+            Assert.Equal(new Point(450, 520), Cursor.Position);
+            receiver.stop();
+        }
+
+        [Fact]
+        public void FreeTrackReceiverWritesThePoseToSharedMemory()
+        {
+            SensorReceive receiver = SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_TRACKIR), UIManager.getInstance());
+            receiver.setScale(ONE_TO_ONE);
+            receiver.start();
+            try
+            {
+                receiver.sensorValuesCallback(new float[] { 0.5f, 0, 0, 90, -30, 0 });
+                using (var map = MemoryMappedFile.OpenExisting("FT_SharedMem"))
+                using (var view = map.CreateViewAccessor())
+                {
+                    view.Read(0, out FreeTrackSensorReceive.FreeTrackData pose);
+                    Assert.Equal(1, pose.DataId);
+                    Assert.Equal(rad(90), pose.Yaw, 4);
+                    Assert.Equal(rad(-30), pose.RawPitch, 4);
+                    Assert.Equal(500, pose.X);
+                }
+            }
+            finally
+            {
+                receiver.stop();
+            }
+        }
+
+        [Fact]
+        public void OpenTrackRedirectSendsThePoseAsSixDoubles()
+        {
+            using (var opentrack = new UdpClient(new IPEndPoint(IPAddress.Loopback, 4242)))
+            {
+                opentrack.Client.ReceiveTimeout = 5000;
+                SensorReceive receiver = SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_OPENTRACK_REDIRECT), UIManager.getInstance());
+                receiver.setScale(ONE_TO_ONE);
+                receiver.start();
+                receiver.sensorCmdCallback(SensorReceive.CMD_TURN, 45);
+                receiver.sensorValuesCallback(new float[] { 0.25f, 0, 0, 10, 20, 30 });
+                receiver.stop();
+
+                IPEndPoint from = null;
+                byte[] datagram = opentrack.Receive(ref from);
+                Assert.Equal(48, datagram.Length);
+                double[] pose = Enumerable.Range(0, 6).Select(i => BitConverter.ToDouble(datagram, i * 8)).ToArray();
+                Assert.Equal(new double[] { 25, 0, 0, 55, 20, 30 }, pose);
+            }
+        }
+
+        [Fact]
+        public void VirtualDesktopMovesTheZoomedPartWithTheHead()
+        {
+            UISettings s = settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_DESKTOP);
+            s.displayScaleStart = 0.5f;
+            s.displayScaleEnd = 0.5f;
+            SensorReceive receiver = SensorReceive.getInstance(s, UIManager.getInstance());
+            receiver.setScale(ONE_TO_ONE);
+            var capture = new CaptureTests.AreaCapture(CaptureTests.settings(), new Rectangle(0, 0, 300, 100));
+            capture.runSetup();
+            receiver.setFrameCapture(capture);
+
+            // 150%: two thirds of the width shows, from the left edge when turned left.
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, 45, 0, 0 });
+            capture.deliver(Color.Red, Color.Blue, Rectangle.Empty, Color.Red);
+            Assert.Equal(Color.Red.ToArgb(), capture.deliverBitmap().GetPixel(200, 50).ToArgb());
+
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, -45, 0, 0 });
+            capture.deliver(Color.Red, Color.Blue, Rectangle.Empty, Color.Red);
+            Assert.Equal(Color.Blue.ToArgb(), capture.deliverBitmap().GetPixel(200, 50).ToArgb());
         }
 
         [Fact]

@@ -1,7 +1,10 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using tgui.actions;
+using tgui.sensor;
 using Xunit;
 
 namespace tgui.Tests
@@ -44,6 +47,34 @@ namespace tgui.Tests
             var saved = JObject.Parse((string)profile["rightActionButton"]);
             Assert.Equal("F7", (string)saved["actionName"]);
             Assert.Equal("keyboard", (string)saved["deviceId"]);
+        }
+
+        [Fact]
+        public void RestoredKeysActInASessionWithoutTheirTabShown()
+        {
+            // A key restored from the profile onto a button whose tab was never shown.
+            var processor = new ActionProcessor();
+            var button = program.onUI(() =>
+            {
+                var page = new TabPage();
+                program.find<TabControl>("tabs").TabPages.Add(page);
+                var pageButton = new Button();
+                page.Controls.Add(pageButton);
+                return pageButton;
+            });
+            processor.grabAction(button, ActionProcessor.ACTION.LEFT, ActionProcessor.KEYBOARD, "F9");
+            int turned = 0;
+            processor.start(null, null, (cmd, value) => { if (cmd == SensorReceive.CMD_TURN) turned += value; });
+
+            // A key press as the window system posts it to the program's message loop.
+            var xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            var post = xplatUI.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            program.onUI(() => post.Invoke(null, new object[] { program.mainForm.Handle, Enum.ToObject(msg, 0x100), (IntPtr)(int)Keys.F9, IntPtr.Zero }));
+            program.onUI(() => 0);
+            processor.stop();
+
+            Assert.Equal(-45, turned);
         }
     }
 }

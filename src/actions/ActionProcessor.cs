@@ -92,14 +92,16 @@ namespace tgui.actions
         }
 
         /// <summary>
-        /// The filter goes on the UI thread, once it runs.
+        /// The filter goes on the UI thread once the program's window exists; a button on a tab
+        /// that was never shown has no window of its own.
         /// </summary>
         private void addFilter()
         {
-            if (!filterAdded && uiControl != null && uiControl.IsHandleCreated)
+            Form window = uiControl?.FindForm();
+            if (!filterAdded && window != null && window.IsHandleCreated)
             {
                 filterAdded = true;
-                uiControl.UIThread(() => Application.AddMessageFilter(this));
+                window.UIThread(() => Application.AddMessageFilter(this));
             }
         }
 

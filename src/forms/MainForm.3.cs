@@ -778,6 +778,7 @@ namespace tgui.forms
 
     private void sensorValuesChangedGeneral(object sender, EventArgs e)
     {
+      sensorValuesChanged(sender, e);
     }
 
     /// <summary>

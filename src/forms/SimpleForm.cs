@@ -340,6 +340,7 @@ namespace tgui.forms
 
 		internal void updateFramerate(int fr, int sr)
 		{
+			frameRateLabel.UIThread(() => frameRateLabel.Text = fr < 0 ? "" : fr.ToString());
 		}
 
 		internal void warningMessage(string msg)

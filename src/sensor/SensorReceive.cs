@@ -32,8 +32,8 @@ namespace tgui.sensor
 
         /// <summary>
         /// The receiver the session needs: SteamVR capture hands the pose to the SteamVR driver,
-        /// the Vireio sensor mode to Vireio's shared memory. The engine serves the other modes
-        /// itself: null.
+        /// the other captures to the chosen sensor output. None (the engine's own Euler angles)
+        /// and FreePIE redirect have none: null.
         /// </summary>
         public static SensorReceive getInstance(UISettings settings, UIManager uiManager)
         {
@@ -42,9 +42,20 @@ namespace tgui.sensor
             {
                 receiver = new SteamVRSensorReceive();
             }
-            else if (settings.sensorType.mode == UISettings.SensorMode.VIREIO)
+            else
             {
-                receiver = new VireioSensorReceive();
+                switch (settings.sensorType.mode)
+                {
+                    case UISettings.SensorMode.MOUSE: receiver = new MouseSensorReceive(); break;
+                    case UISettings.SensorMode.FREETRACK:
+                    case UISettings.SensorMode.FREETRACK_ALT:
+                    case UISettings.SensorMode.TRACKIR:
+                    case UISettings.SensorMode.AUTO: receiver = new FreeTrackSensorReceive(); break;
+                    case UISettings.SensorMode.FREEPIEIO: receiver = new FreePieSensorReceive(); break;
+                    case UISettings.SensorMode.OPENTRACK_REDIRECT: receiver = new OpenTrackSensorReceive(); break;
+                    case UISettings.SensorMode.DESKTOP: receiver = new DesktopSensorReceive(); break;
+                    case UISettings.SensorMode.VIREIO: receiver = new VireioSensorReceive(); break;
+                }
             }
             if (receiver != null)
             {
@@ -91,16 +102,24 @@ namespace tgui.sensor
 
         public void sensorValuesCallback(float[] values)
         {
-            if (ignore)
-            {
-                return;
-            }
             float[] scaled = new float[6];
             for (int i = 0; i < 6; i++)
             {
                 scaled[i] = values[i] * scale[i];
             }
+            if (ignore)
+            {
+                holdSensorData(scaled);
+                return;
+            }
             processSensorData(scaled);
+        }
+
+        /// <summary>
+        /// A pose that comes while the Ignore key is held: not passed on.
+        /// </summary>
+        protected virtual void holdSensorData(float[] sensorData)
+        {
         }
 
         public void sensorCmdCallback(int cmd, int value)
@@ -117,6 +136,14 @@ namespace tgui.sensor
         /// </summary>
         public virtual void resetNolo()
         {
+        }
+
+        /// <summary>
+        /// The same angle between -180 and 180 degrees.
+        /// </summary>
+        protected static float wrapDegrees(float degrees)
+        {
+            return degrees - 360 * (float)Math.Round(degrees / 360);
         }
 
         protected static float degreeToRadian(float degrees)

@@ -245,8 +245,9 @@ namespace tgui.video
         /// </summary>
         protected ImageContainer getContainer()
         {
-            // The desktop captures set up again here; SteamVR and game capture do on their own.
-            if (setupNeeded && (currentCaptureMode == UISettings.CaptureMode.FAST || currentCaptureMode == UISettings.CaptureMode.COMPATIBLE))
+            // General capture sets up again here. Compatible copies the screen with the size of its
+            // own last setup, so it, SteamVR and game capture set up in their own loops.
+            if (setupNeeded && currentCaptureMode == UISettings.CaptureMode.FAST)
             {
                 setup();
             }
@@ -310,6 +311,12 @@ namespace tgui.video
             ImageContainer previous;
             lock (imageContainerBuffer)
             {
+                // A grab that ends after stop is not kept.
+                if (!active)
+                {
+                    container.dispose();
+                    return;
+                }
                 previous = latest;
                 latest = container;
             }
@@ -349,29 +356,34 @@ namespace tgui.video
 
         /// <summary>
         /// The zoom keeps 1 / (1 + (start + end) / 2) of each side, the rest cut at the start and
-        /// the end in the share of their fractions, and shows it over the whole frame.
+        /// the end in the share of their fractions, and shows it over the whole frame. Below 100%
+        /// that share is more than the screen: the whole screen is shown smaller, the rest black.
         /// </summary>
         private void applyZoom(ImageContainer container)
         {
             float horizontal = zoom[0] + zoom[1];
             float vertical = zoom[2] + zoom[3];
-            if (horizontal <= 0 && vertical <= 0)
+            if (horizontal == 0 && vertical == 0)
             {
                 return;
             }
             int w = container.b.Width;
             int h = container.b.Height;
-            float cutX = horizontal <= 0 ? 0 : w - w / (1 + horizontal / 2);
-            float cutY = vertical <= 0 ? 0 : h - h / (1 + vertical / 2);
+            float cutX = horizontal == 0 ? 0 : w - w / (1 + horizontal / 2);
+            float cutY = vertical == 0 ? 0 : h - h / (1 + vertical / 2);
             RectangleF visible = new RectangleF(
-                horizontal <= 0 ? 0 : cutX * zoom[0] / horizontal,
-                vertical <= 0 ? 0 : cutY * zoom[2] / vertical,
+                horizontal == 0 ? 0 : cutX * zoom[0] / horizontal,
+                vertical == 0 ? 0 : cutY * zoom[2] / vertical,
                 w - cutX, h - cutY);
-            // The whole frame is drawn enlarged so that the visible part covers it.
+            // The whole frame is drawn resized so that the visible part covers it.
             float scaleX = w / visible.Width;
             float scaleY = h / visible.Height;
             using (Bitmap copy = (Bitmap)container.b.Clone())
             {
+                if (horizontal < 0 || vertical < 0)
+                {
+                    container.g.Clear(Color.Black);
+                }
                 container.g.DrawImage(copy, new RectangleF(-visible.X * scaleX, -visible.Y * scaleY, w * scaleX, h * scaleY));
             }
         }
@@ -456,9 +468,14 @@ namespace tgui.video
 
         public void setDisplaySize(int leftPixels, int rightPixels, int topPixels, int bottomPixels, float zoomLeft, float zoomRight, float zoomTop, float zoomBottom)
         {
-            borders = new int[] { leftPixels, rightPixels, topPixels, bottomPixels };
+            int[] newBorders = { leftPixels, rightPixels, topPixels, bottomPixels };
             zoom = new float[] { zoomLeft, zoomRight, zoomTop, zoomBottom };
-            reviewSetup();
+            // The zoom takes effect on the next frame; the borders need a new setup.
+            if (!newBorders.SequenceEqual(borders))
+            {
+                borders = newBorders;
+                reviewSetup();
+            }
         }
 
         public void setHudFixes(List<float[]> hudFixes)
