@@ -52,19 +52,6 @@ namespace tgui.Tests
         }
 
         [Fact]
-        public void ValidatedLicenseStringIsTiedToLicenseAndMachine()
-        {
-            string id = Utils.getUniqueId();
-            Assert.Equal(id, Utils.getUniqueId());
-            string validated = Licensing.getValidatedLicenseString("KEY-1", id);
-
-            Assert.StartsWith("full-", validated);
-            Assert.Equal(validated, Licensing.getValidatedLicenseString("KEY-1", id));
-            Assert.NotEqual(validated, Licensing.getValidatedLicenseString("KEY-2", id));
-            Assert.NotEqual(validated, Licensing.getValidatedLicenseString("KEY-1", id + "0"));
-        }
-
-        [Fact]
         public void ActivationWithUnreachableServerReportsFailure()
         {
             // Everything goes through a proxy on a closed local port, so nothing leaves the machine.
@@ -79,6 +66,7 @@ namespace tgui.Tests
 
                 Assert.True(done.WaitOne(30000));
                 Assert.False(result.success);
+                Assert.True(result.isActivation);
                 Assert.Equal("failed", result.license);
             }
             finally

@@ -66,7 +66,7 @@ namespace tgui.Properties
 
         [UserScopedSetting, DefaultSettingValue(@"{
 ""calibrations"": [
- {""name"": ""Custom_Any"", ""absValues"": false, ""scaleX"": 2000000, ""scaleY"": 2000000, ""scaleInX"": 1000000, ""scaleInY"": 1000000, ""screenCenterX"": 500000, ""screenCenterY"": 500000, ""lensCenterX"": 500000, ""lensCenterY"": 500000, ""warpX"": 1000000, ""warpY"": 220000, ""warpZ"": 240000, ""warpW"": 0, ""chroma"": 0},
+ {""name"": ""Custom_Any"", ""absValues"": true, ""scaleX"": 2000, ""scaleY"": 2000, ""scaleInX"": 1000, ""scaleInY"": 1000, ""screenCenterX"": 500, ""screenCenterY"": 500, ""lensCenterX"": 500, ""lensCenterY"": 500, ""warpX"": 1000, ""warpY"": 220, ""warpZ"": 240, ""warpW"": 0, ""chroma"": 0},
  {""name"": ""Cardboard_5in"", ""absValues"": false, ""scaleX"": 1800000, ""scaleY"": 1800000, ""scaleInX"": 1000000, ""scaleInY"": 1000000, ""screenCenterX"": 500000, ""screenCenterY"": 500000, ""lensCenterX"": 500000, ""lensCenterY"": 500000, ""warpX"": 1000000, ""warpY"": 220000, ""warpZ"": 240000, ""warpW"": 0, ""chroma"": 0},
  {""name"": ""Cardboard_6in"", ""absValues"": true, ""scaleX"": 1000, ""scaleY"": 1000, ""scaleInX"": 1000, ""scaleInY"": 1000, ""screenCenterX"": 500, ""screenCenterY"": 500, ""lensCenterX"": 500, ""lensCenterY"": 500, ""warpX"": 1000, ""warpY"": 1000, ""warpZ"": 1000, ""warpW"": 1000, ""chroma"": 1000}
 ],

@@ -512,15 +512,15 @@ namespace tgui.forms
         if (settings.hotspotActive)
         {
           wifiHotspotCheckBox.BackColor = Color.LightGreen;
+          // The password is shown on the label only. This message is not logged, and the log line
+          // below leaves the password out.
+          message(MSG_LEVEL.INFO_HIGH, "Trinus hotspot created (ssid: " + hotspotSsidTextBox.Text + ", password: " + hotspotPwdTextBox.Text + ")", false);
+          Utils.miniLog("Trinus hotspot created (ssid: " + hotspotSsidTextBox.Text + ")");
         }
         else
         {
           wifiHotspotCheckBox.BackColor = Color.WhiteSmoke;
         }
-        // The password is shown on the label only. This message is not logged, and the log line
-        // below leaves the password out.
-        message(MSG_LEVEL.INFO_HIGH, "Trinus hotspot created (ssid: " + hotspotSsidTextBox.Text + ", password: " + hotspotPwdTextBox.Text + ")", false);
-        Utils.miniLog("Trinus hotspot created (ssid: " + hotspotSsidTextBox.Text + ")");
 
       }
       else
@@ -538,8 +538,8 @@ namespace tgui.forms
         // which calls setHotspot with false.
         wifiHotspotCheckBox.Checked = false;
       }
-      // Reports whether the last setHotspot call succeeded, not whether the box is checked.
-      simpleForm.setHotspotActive(success);
+      // Active only when the last setHotspot call switched the hotspot on.
+      simpleForm.setHotspotActive(success && settings.hotspotActive);
     }
 
     internal bool isHotspotOn()

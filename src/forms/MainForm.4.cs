@@ -344,7 +344,7 @@ namespace tgui.forms {
 
         private void shareHudButton_Click(object sender, EventArgs e) {
             String text = null;
-            hudFixComboBox.UIThread(() => text = hudFixComboBox.Items[hudFixComboBox.SelectedIndex].ToString());
+            hudFixComboBox.UIThread(() => text = hudFixComboBox.SelectedItem?.ToString());
             if (!String.IsNullOrWhiteSpace(text) && !"<Disabled>".Equals(text)) {
                 text += ".hud";
                 String file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TrinusVR", text);
@@ -391,6 +391,8 @@ namespace tgui.forms {
                 try {
                     String response = Utils.httpRequest("https://www.vrstream.example/version/trinusvr");
                     if (Utils.isNewerVersion(response)) {
+                        // Kept for the next start's new-version message.
+                        Properties.Settings.Default.latestVersion = response.Trim();
                         // A failure to open the browser still lets the new-version message below
                         // be shown.
                         try {

@@ -43,7 +43,7 @@ namespace tgui.forms
             // way out.
             this.UIThread(delegate
             {
-                Dispose();
+                Close();
             });
         }
 
@@ -51,7 +51,7 @@ namespace tgui.forms
         {
             this.UIThread(delegate
             {
-                Dispose();
+                Close();
             });
         }
 

@@ -44,6 +44,7 @@ namespace tgui.utils
                 catch (Exception ex)
                 {
                     result = new Result();
+                    result.isActivation = activate;
                     result.success = false;
                     result.license = "failed";
                     result.error = ex.Message;

@@ -58,7 +58,9 @@ namespace tgui.utils {
                     Settings.Default.Save();
                     string driverDestination = steamVRPath + "\\drivers\\phonevr";
                     resultSuccess = copyFolder(AppDomain.CurrentDomain.BaseDirectory + "ext\\phonevr", driverDestination, ref resultStr);
-                    resultStr = Localisation.getInstance().getMsg("msgSteamVRInstalled") + " " + driverDestination;
+                    if (resultSuccess) {
+                        resultStr = Localisation.getInstance().getMsg("msgSteamVRInstalled") + " " + driverDestination;
+                    }
                 } else {
                     Utils.miniLog("SteamVR not found");
                     resultStr = Localisation.getInstance().getMsg("errSteamVRNoFolder");

@@ -19,6 +19,8 @@ namespace tglib
 
         private const int PHONE_FPS = 60;
         private const string TRACKER = "Simulated camera";
+        private const string BALL_TRACKER = "Simulated colour ball";
+        private const string INSTRUCTIONS = "https://www.vrstream.example/vr-help/#position-tracking";
 
         private readonly string appId;
         private StatusCallback statusCallback;
@@ -180,17 +182,25 @@ namespace tglib
 
         public string initPositionTrackers()
         {
-            return "1 tracker";
+            return "2 trackers";
         }
 
+        /// <summary>
+        /// The camera tracker, then the colour-ball tracker, which takes the ball's colour range.
+        /// </summary>
         public Dictionary<string, string[]> listPositionTrackersWithDevices()
         {
-            return new Dictionary<string, string[]> { { TRACKER, new string[] { "Simulated device" } } };
+            return new Dictionary<string, string[]>
+            {
+                { TRACKER, new string[] { "Simulated device" } },
+                { BALL_TRACKER, new string[] { "Simulated device" } }
+            };
         }
 
         public string getPositionTrackerDescription()
         {
-            return positionTracker != null && TRACKER.Equals(positionTracker[0]) ? TRACKER + ": a tracker with no camera behind it" : null;
+            string name = positionTracker?[0] as string;
+            return TRACKER.Equals(name) || BALL_TRACKER.Equals(name) ? name + ": a tracker with no camera behind it" : null;
         }
 
         public Bitmap getPositionTrackerPreview()
@@ -200,7 +210,7 @@ namespace tglib
 
         public string getPositionTrackerInstructions(string trackerName)
         {
-            return TRACKER.Equals(trackerName) ? "Nothing to set up: the simulated tracker reports no position." : null;
+            return TRACKER.Equals(trackerName) || BALL_TRACKER.Equals(trackerName) ? INSTRUCTIONS : null;
         }
 
         public void setTrackerParameter(string name, object value)
