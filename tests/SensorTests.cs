@@ -87,17 +87,17 @@ namespace tgui.Tests
             Cursor.Position = new Point(500, 500);
             receiver.sensorValuesCallback(new float[] { 0, 0, 0, 0, 0, 0 });
             receiver.sensorValuesCallback(new float[] { 0, 0, 0, 1, -1, 0 });
-            Assert.Equal(new Point(460, 520), Cursor.Position);
+            Assert.Equal(new Point(540, 520), Cursor.Position);
 
             s.precisionMouse = true;
             receiver.sensorValuesCallback(new float[] { 0, 0, 0, 2, -1, 0 });
-            Assert.Equal(new Point(450, 520), Cursor.Position);
+            Assert.Equal(new Point(550, 520), Cursor.Position);
 
             receiver.sensorCmdCallback(SensorReceive.CMD_IGNORE, 1);
             receiver.sensorValuesCallback(new float[] { 0, 0, 0, 30, -1, 0 });
             receiver.sensorCmdCallback(SensorReceive.CMD_IGNORE, 0);
             receiver.sensorValuesCallback(new float[] { 0, 0, 0, 30, -1, 0 });
-            Assert.Equal(new Point(450, 520), Cursor.Position);
+            Assert.Equal(new Point(550, 520), Cursor.Position);
             receiver.stop();
         }
 
@@ -160,11 +160,11 @@ namespace tgui.Tests
             receiver.setFrameCapture(capture);
 
             // 150%: two thirds of the width shows, from the left edge when turned left.
-            receiver.sensorValuesCallback(new float[] { 0, 0, 0, 45, 0, 0 });
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, -45, 0, 0 });
             capture.deliver(Color.Red, Color.Blue, Rectangle.Empty, Color.Red);
             Assert.Equal(Color.Red.ToArgb(), capture.deliverBitmap().GetPixel(200, 50).ToArgb());
 
-            receiver.sensorValuesCallback(new float[] { 0, 0, 0, -45, 0, 0 });
+            receiver.sensorValuesCallback(new float[] { 0, 0, 0, 45, 0, 0 });
             capture.deliver(Color.Red, Color.Blue, Rectangle.Empty, Color.Red);
             Assert.Equal(Color.Blue.ToArgb(), capture.deliverBitmap().GetPixel(200, 50).ToArgb());
         }

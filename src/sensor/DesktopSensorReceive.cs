@@ -29,16 +29,17 @@ namespace tgui.sensor
                 return;
             }
             float zoom = settings.displayScaleStart + settings.displayScaleEnd;
-            // Turning left (positive yaw) or looking up (positive pitch) cuts less at the start.
+            // Turning right (positive yaw) cuts more at the left, looking up (positive pitch) less
+            // at the top.
             float startX = share(sensorData[3] + yawOffset);
-            float startY = share(sensorData[4]);
+            float startY = share(-sensorData[4]);
             frameCapture.setDisplaySize(settings.borderFixLeft, settings.borderFixRight, settings.borderFixTop, settings.borderFixBottom,
                 zoom * startX, zoom * (1 - startX), zoom * startY, zoom * (1 - startY));
         }
 
         private static float share(float degrees)
         {
-            return Math.Max(0, Math.Min(1, 0.5f - wrapDegrees(degrees) / (2 * EDGE_DEGREES)));
+            return Math.Max(0, Math.Min(1, 0.5f + wrapDegrees(degrees) / (2 * EDGE_DEGREES)));
         }
     }
 }

@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace tgui.sensor
 {
     /// <summary>
-    /// Moves the pointer by the change of yaw (x) and pitch (y) since the last pose. Turning left
-    /// and looking up move it left and up; Precision Movement moves it finer.
+    /// Moves the pointer by the change of yaw (x) and pitch (y) since the last pose. Turning right
+    /// (positive yaw, as the Turn Right key turns) and looking up (positive pitch) move it right
+    /// and up; Precision Movement moves it finer.
     /// </summary>
     class MouseSensorReceive : SensorReceive
     {
@@ -36,7 +37,7 @@ namespace tgui.sensor
             }
             float factor = settings.precisionMouse ? PIXELS_PER_DEGREE * PRECISION_FRACTION : PIXELS_PER_DEGREE;
             // The part of a pixel left over is kept for the next pose, so slow turns move too.
-            restX -= wrapDegrees(last[0] - previous[0]) * factor;
+            restX += wrapDegrees(last[0] - previous[0]) * factor;
             restY -= wrapDegrees(last[1] - previous[1]) * factor;
             int dx = (int)restX;
             int dy = (int)restY;
