@@ -76,5 +76,24 @@ namespace tgui.Tests
 
             Assert.Equal(-45, turned);
         }
+
+        [Fact]
+        public void HotspotIsAnnouncedOnlyWhenSwitchedOn()
+        {
+            var hotspot = program.find<CheckBox>("wifiHotspotCheckBox");
+            var high = program.find<Label>("notificationHighLabel");
+            program.onUI(() => program.find<TextBox>("hotspotSsidTextBox").Text = "tgui-test");
+            program.onUI(() => program.find<TextBox>("hotspotPwdTextBox").Text = "12345");
+            program.onUI(() => hotspot.Checked = true);
+            Assert.False(program.onUI(() => hotspot.Checked));
+
+            program.onUI(() => program.find<TextBox>("hotspotPwdTextBox").Text = "long enough");
+            program.onUI(() => hotspot.Checked = true);
+            Assert.StartsWith("Trinus hotspot created", program.onUI(() => high.Text));
+
+            program.onUI(() => high.Text = "");
+            program.onUI(() => hotspot.Checked = false);
+            Assert.Equal("", program.onUI(() => high.Text));
+        }
     }
 }
