@@ -35,7 +35,7 @@ namespace tgui.Tests
             };
         }
 
-        private static SensorReceive steamVR(UISettings s, int[] scale)
+        private static SensorReceive scaledReceiver(UISettings s, int[] scale)
         {
             SensorReceive receiver = SensorReceive.getInstance(s, UIManager.getInstance());
             receiver.setScale(scale);
@@ -81,8 +81,7 @@ namespace tgui.Tests
         public void MouseFollowsTheScaledTurnAndHoldsStillWhileIgnored()
         {
             UISettings s = settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_MOUSE);
-            SensorReceive receiver = SensorReceive.getInstance(s, UIManager.getInstance());
-            receiver.setScale(new[] { 1, 1, 1, 62, 31, 31 });
+            SensorReceive receiver = scaledReceiver(s, new[] { 1, 1, 1, 62, 31, 31 });
             receiver.start();
             Cursor.Position = new Point(500, 500);
             receiver.sensorValuesCallback(new float[] { 0, 0, 0, 0, 0, 0 });
@@ -104,8 +103,7 @@ namespace tgui.Tests
         [Fact]
         public void FreeTrackReceiverWritesThePoseToSharedMemory()
         {
-            SensorReceive receiver = SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_TRACKIR), UIManager.getInstance());
-            receiver.setScale(ONE_TO_ONE);
+            SensorReceive receiver = scaledReceiver(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_TRACKIR), ONE_TO_ONE);
             receiver.start();
             try
             {
@@ -132,8 +130,7 @@ namespace tgui.Tests
             using (var opentrack = new UdpClient(new IPEndPoint(IPAddress.Loopback, 4242)))
             {
                 opentrack.Client.ReceiveTimeout = 5000;
-                SensorReceive receiver = SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_OPENTRACK_REDIRECT), UIManager.getInstance());
-                receiver.setScale(ONE_TO_ONE);
+                SensorReceive receiver = scaledReceiver(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_OPENTRACK_REDIRECT), ONE_TO_ONE);
                 receiver.start();
                 receiver.sensorCmdCallback(SensorReceive.CMD_TURN, 45);
                 receiver.sensorValuesCallback(new float[] { 0.25f, 0, 0, 10, 20, 30 });
@@ -153,8 +150,7 @@ namespace tgui.Tests
             UISettings s = settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_DESKTOP);
             s.displayScaleStart = 0.5f;
             s.displayScaleEnd = 0.5f;
-            SensorReceive receiver = SensorReceive.getInstance(s, UIManager.getInstance());
-            receiver.setScale(ONE_TO_ONE);
+            SensorReceive receiver = scaledReceiver(s, ONE_TO_ONE);
             var capture = new CaptureTests.AreaCapture(CaptureTests.settings(), new Rectangle(0, 0, 300, 100));
             capture.runSetup();
             receiver.setFrameCapture(capture);
@@ -172,8 +168,7 @@ namespace tgui.Tests
         [Fact]
         public void VireioReceiverWritesThePoseToSharedMemory()
         {
-            SensorReceive receiver = SensorReceive.getInstance(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_VIREIO), UIManager.getInstance());
-            receiver.setScale(ONE_TO_ONE);
+            SensorReceive receiver = scaledReceiver(settings(UISettings.CaptureMode.FORM_INDEX_COMPATIBLE, UISettings.SensorMode.FORM_INDEX_VIREIO), ONE_TO_ONE);
             receiver.start();
             try
             {
@@ -196,7 +191,7 @@ namespace tgui.Tests
         [Fact]
         public void ScaleAndInversionApplyToEachAxis()
         {
-            SensorReceive receiver = steamVR(settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, 0), new[] { 2, 1, 1, -31, -100000, 62 });
+            SensorReceive receiver = scaledReceiver(settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, 0), new[] { 2, 1, 1, -31, -100000, 62 });
             receiver.sensorValuesCallback(new float[] { 1, 0, 0, 10, 31, 10 });
 
             TSixDof pose = headPose();
@@ -212,7 +207,7 @@ namespace tgui.Tests
             UISettings s = settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, 0);
             s.yawOffset = 10;
             s.pitchOffset = 5;
-            SensorReceive receiver = steamVR(s, ONE_TO_ONE);
+            SensorReceive receiver = scaledReceiver(s, ONE_TO_ONE);
             receiver.sensorCmdCallback(SensorReceive.CMD_TURN, 45);
             receiver.sensorValuesCallback(new float[] { 0, 0, 0, 0, 0, 0 });
 
@@ -223,7 +218,7 @@ namespace tgui.Tests
         [Fact]
         public void HeldIgnoreKeyHoldsTheHeadTrackingBack()
         {
-            SensorReceive receiver = steamVR(settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, 0), ONE_TO_ONE);
+            SensorReceive receiver = scaledReceiver(settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, 0), ONE_TO_ONE);
             var processor = UIManager.getActionProcessor();
             processor.start(null, null, receiver.sensorCmdCallback);
             try
@@ -250,7 +245,7 @@ namespace tgui.Tests
         {
             var forward = program.find<TrackBar>("headZOffsetTrackBar");
             var height = program.find<TrackBar>("headYOffsetTrackBar");
-            SensorReceive receiver = steamVR(settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, 0), ONE_TO_ONE);
+            SensorReceive receiver = scaledReceiver(settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, 0), ONE_TO_ONE);
             try
             {
                 program.onUI(() => forward.Value = 50);
@@ -272,7 +267,7 @@ namespace tgui.Tests
         {
             UISettings s = settings(UISettings.CaptureMode.FORM_INDEX_STEAMVR, 0);
             s.extSteamVR = 1;
-            SensorReceive receiver = steamVR(s, ONE_TO_ONE);
+            SensorReceive receiver = scaledReceiver(s, ONE_TO_ONE);
             receiver.start();
             try
             {
