@@ -1,7 +1,11 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using tgui.data;
+using tgui.forms;
 using tgui.video;
 using Xunit;
 
@@ -125,6 +129,28 @@ namespace tgui.Tests
             Assert.Equal(Color.Red.ToArgb(), frame.GetPixel(10, 10).ToArgb());
             Assert.Equal(Color.White.ToArgb(), frame.GetPixel(50, 50).ToArgb());
             Assert.Equal(Color.Red.ToArgb(), capture.getBitmapCopy().GetPixel(70, 70).ToArgb());
+        }
+
+        [Fact]
+        public void MarkedHudAreaStaysOnTheImageWhenTheEditorIsResized()
+        {
+            var editor = new HudFixEditorForm();
+            editor.show(new Bitmap(640, 360), null, false);
+            Control panel = editor.Controls.Find("bmpPanel", true)[0];
+            void mouse(string handler, int x, int y) => typeof(HudFixEditorForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(editor, new object[] { panel, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            mouse("bmpPanel_MouseClick", 64, 36);
+            mouse("bmpPanel_MouseMove", 128, 72);
+            mouse("bmpPanel_MouseClick", 320, 180);
+            mouse("bmpPanel_MouseClick", 320, 180);
+
+            Thread.Sleep(400);
+            editor.Width = 400;
+            object area = ((IList)typeof(HudFixEditorForm).GetField("finishedHudRects", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor))[0];
+            var source = (Rectangle)area.GetType().GetField("srcRect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(area);
+            Assert.Equal(360, panel.Width);
+            Assert.Equal(new Rectangle(36, 20, 36, 20), source);
+            editor.Dispose();
         }
 
         [Fact]

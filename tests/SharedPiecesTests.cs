@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using tgui.forms;
 using tgui.utils;
 using Xunit;
@@ -39,6 +40,28 @@ namespace tgui.Tests
             var modes = new SimpleImageButton();
             modes.setValuesInit(new[] { "A", "B" }, new[] { 5, 6 }, 9, "Vireio");
             Assert.Equal("Adv.: Vireio", modes.Text);
+            Assert.Null(modes.getValue());
+        }
+
+        [Fact]
+        public void ButtonWithoutValuesLosesItsLastText()
+        {
+            var button = new SimpleImageButton();
+            button.setValuesInit(new[] { "Only" });
+            button.removeItem("Only");
+            Assert.Empty(button.Text);
+        }
+
+        [Fact]
+        public void TipShowsItsBoxUnticked()
+        {
+            var tip = new QuickTip();
+            var box = (CheckBox)tip.Controls.Find("notAgainCheckBox", true)[0];
+            tip.show("speedUpHelp", null, true);
+            box.Checked = true;
+
+            tip.show("connHelp", null, true);
+            Assert.False(box.Checked);
         }
     }
 }

@@ -78,6 +78,23 @@ namespace tgui.Tests
         }
 
         [Fact]
+        public void IpdMovesTheStoredScreenCentreByHalfItsOffset()
+        {
+            var ipd = program.find<TrackBar>("ipdTrackBar");
+            var engine = (tglib.TGManager)typeof(UIManager).GetField("tgManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(program.uiManager);
+            program.mainForm.getSettings().currentParams.absScreenCenterX = 500;
+            try
+            {
+                program.onUI(() => ipd.Value = 640);
+                Assert.InRange(engine.commands[17], 569000, 571000);
+            }
+            finally
+            {
+                program.onUI(() => ipd.Value = 500);
+            }
+        }
+
+        [Fact]
         public void HotspotIsAnnouncedOnlyWhenSwitchedOn()
         {
             var hotspot = program.find<CheckBox>("wifiHotspotCheckBox");

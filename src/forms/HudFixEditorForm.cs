@@ -38,6 +38,11 @@ namespace tgui.forms {
         private class HudRect {
             internal Rectangle srcRect = new Rectangle();
             internal Rectangle dstRect = new Rectangle();
+
+            internal void scale(float sx, float sy) {
+                srcRect = Rectangle.Round(new RectangleF(srcRect.X * sx, srcRect.Y * sy, srcRect.Width * sx, srcRect.Height * sy));
+                dstRect = Rectangle.Round(new RectangleF(dstRect.X * sx, dstRect.Y * sy, dstRect.Width * sx, dstRect.Height * sy));
+            }
         }
 
         private IContainer components;
@@ -274,7 +279,7 @@ namespace tgui.forms {
                         fileInfo.Directory.Create();
                     }
                     if (new FileInfo(path).Directory.Exists) {
-                        StreamWriter writer = new StreamWriter(path);
+                        using StreamWriter writer = new StreamWriter(path);
                         foreach (HudRect r in finishedHudRects) {
                             // Each line is a JSON array of 8 floats: source x,y,w,h then
                             // destination x,y,w,h, each divided by the panel size. Example: X=320
@@ -320,12 +325,17 @@ namespace tgui.forms {
         private void HudFixEditorForm_SizeChanged(object sender, EventArgs e) {
             // Handles at most one resize every 300 ms. The stopwatch starts in the constructor, so
             // resizes in the first 300 ms are ignored. The panel keeps its aspect ratio at 90% of
-            // the form width.
+            // the form width, and the marked areas are scaled with it.
             if (resizeElapsed.ElapsedMilliseconds > 300) {
                 float h = (float)bmpPanel.Height / bmpPanel.Width;
                 int w = (int)(Width * 0.9f);
+                Size old = bmpPanel.Size;
                 bmpPanel.Width = w;
                 bmpPanel.Height = (int) (w*h);
+                foreach (HudRect r in finishedHudRects) {
+                    r.scale((float)bmpPanel.Width / old.Width, (float)bmpPanel.Height / old.Height);
+                }
+                rect.scale((float)bmpPanel.Width / old.Width, (float)bmpPanel.Height / old.Height);
                 resizeElapsed.Restart();
             }
         }
@@ -333,6 +343,13 @@ namespace tgui.forms {
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing) {
+                original?.Dispose();
+                bmp?.Dispose();
+                panelG?.Dispose();
+                srcPen.Dispose();
+                dstPen.Dispose();
             }
             base.Dispose(disposing);
         }

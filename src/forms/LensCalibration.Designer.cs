@@ -30,6 +30,7 @@ namespace tgui.forms
         private SimpleImageButton buttonApplyA = new SimpleImageButton();
         private SimpleImageButton buttonApplyB = new SimpleImageButton();
         private Bitmap background;
+        private Bitmap calibrationGrid = tgui.Properties.Resources.calibrationGrid;
         private IContainer components = null;
         private MainForm mainForm;
         private int lensCmd;
@@ -127,7 +128,6 @@ namespace tgui.forms
         private void buttonMinus_Click(object sender, EventArgs e)
         {
             this.sliderA.valueChange(-5);
-            this.sliderB.valueChange(-5);
         }
 
         private void buttonNext_Click(object sender, EventArgs e)
@@ -138,7 +138,6 @@ namespace tgui.forms
         private void buttonPlus_Click(object sender, EventArgs e)
         {
             this.sliderA.valueChange(5);
-            this.sliderB.valueChange(5);
         }
 
         private void buttonPrev_Click(object sender, EventArgs e)
@@ -163,6 +162,14 @@ namespace tgui.forms
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this.drawFont.Dispose();
+                this.drawBrush.Dispose();
+                this.format.Dispose();
+                this.pen.Dispose();
+                this.calibrationGrid.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -275,12 +282,12 @@ namespace tgui.forms
             }
             if (!this.fake3d)
             {
-                graphics.DrawImage(tgui.Properties.Resources.calibrationGrid, 0, 0, base.Size.Width / 2, base.Size.Height);
-                graphics.DrawImage(tgui.Properties.Resources.calibrationGrid, base.Size.Width / 2, 0, base.Size.Width / 2, base.Size.Height);
+                graphics.DrawImage(this.calibrationGrid, 0, 0, base.Size.Width / 2, base.Size.Height);
+                graphics.DrawImage(this.calibrationGrid, base.Size.Width / 2, 0, base.Size.Width / 2, base.Size.Height);
             }
             else
             {
-                graphics.DrawImage(tgui.Properties.Resources.calibrationGrid, 0, 0, base.Size.Width, base.Size.Height);
+                graphics.DrawImage(this.calibrationGrid, 0, 0, base.Size.Width, base.Size.Height);
             }
         }
 

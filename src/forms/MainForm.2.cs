@@ -137,11 +137,12 @@ namespace tgui.forms
 
         internal void saveSettings(String path)
         {
-            // The file is overwritten, not appended to.
+            // The file is overwritten, not appended to, and only once the profile is serialised.
+            string json = serialiseJson();
             StreamWriter textWriter = new StreamWriter(path);
             // WriteLine adds a newline after the JSON. deserialiseJson trims it before its
             // closing-brace check.
-            textWriter.WriteLine(serialiseJson());
+            textWriter.WriteLine(json);
             textWriter.Close();
             message(MSG_LEVEL.INFO_HIGH, String.Format(Localisation.getInstance().getMsg("msgSaved"), path));
             updateLastFilePath(path);
@@ -150,11 +151,12 @@ namespace tgui.forms
         private void loadSettings(String path)
         {
             StreamReader textReader = new StreamReader(path);
+            string json = textReader.ReadToEnd();
+            textReader.Close();
 
             // A bad config makes deserialiseJson return early, but the path is still remembered
             // and the loaded message still shown.
-            deserialiseJson(textReader.ReadToEnd());
-            textReader.Close();
+            deserialiseJson(json);
             updateLastFilePath(path);
             message(MSG_LEVEL.INFO_HIGH, String.Format(Localisation.getInstance().getMsg("msgLoaded"), path));
         }

@@ -143,17 +143,17 @@ namespace tgui.forms
           // 3 means none.
           settings.sensorOrder = new int[] { 0, 1, 2, orderYawComboBox.SelectedIndex, orderPitchComboBox.SelectedIndex, orderRollComboBox.SelectedIndex };
 
-          if (settings.sensorOrder[0] > 2)
+          if (settings.sensorOrder[3] > 2)
           {
-            settings.sensorScale[0] = 0;
+            settings.sensorScale[3] = 0;
           }
-          if (settings.sensorOrder[1] > 2)
+          if (settings.sensorOrder[4] > 2)
           {
-            settings.sensorScale[1] = 0;
+            settings.sensorScale[4] = 0;
           }
-          if (settings.sensorOrder[2] > 2)
+          if (settings.sensorOrder[5] > 2)
           {
-            settings.sensorScale[2] = 0;
+            settings.sensorScale[5] = 0;
           }
 
           settings.predictiveRotation = predictiveTrackBar.Value;
@@ -666,11 +666,11 @@ namespace tgui.forms
             {
               message(MSG_LEVEL.INFO_LOW, Localisation.getInstance().getMsg("msgDevicesNoFound"));
             }
-            instructionsLinkLabel.Enabled = trackersWithDevices.Count > 0;
+            instructionsLinkLabel.Enabled = trackersWithDevices != null && trackersWithDevices.Count > 0;
           });
-        // The cam ball panel is shown only for plugin index 2.
-        camBallSettingsPanel.Visible = positionPluginNameComboBox.SelectedIndex == 2;
       }
+      // The cam ball panel is shown only for plugin index 2.
+      camBallSettingsPanel.Visible = positionPluginNameComboBox.SelectedIndex == 2;
     }
 
     public void setPreview(Bitmap pic)
@@ -905,9 +905,10 @@ namespace tgui.forms
 
     private void ipdTrackBar_ValueChanged(object sender, EventArgs e)
     {
-      // absIpd is kept here because command 17 in externalLensCmd adds an offset based on it.
+      // absIpd is kept here because command 17 in externalLensCmd adds an offset based on it. The
+      // stored screen centre X moves by that offset; with none stored the IPD alone places it.
       settings.currentParams.absIpd = ipdTrackBar.Value;
-      uiManager.sendAbsLensCmd(17, ipdTrackBar.Value / 1000.0f);
+      uiManager.sendAbsLensCmd(17, settings.currentParams.absScreenCenterX == 0 ? ipdTrackBar.Value / 1000.0f : settings.currentParams.absScreenCenterX / 1000.0f + ((ipdTrackBar.Value / 1000.0f - 0.5f) / 2));
     }
 
     internal void externalLensCmd(int cmd, int value, bool updateIpd = true)

@@ -49,7 +49,7 @@ namespace tgui.forms {
 
             // The calibration window opens 100 px right of and below whichever form is visible,
             // with the simple form taking precedence.
-            Control c = simpleForm.Visible ? simpleForm : (Control)this;
+            Control c = simpleForm != null && simpleForm.Visible ? simpleForm : (Control)this;
             c.UIThread(delegate {
                 lensCalibration.Show();
                 lensCalibration.Location = new Point(c.Location.X + 100, c.Location.Y + 100);
@@ -287,7 +287,7 @@ namespace tgui.forms {
                 String file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TrinusVR", text);
                 if (File.Exists(file)) {
                     try {
-                        System.IO.StreamReader r = new System.IO.StreamReader(file);
+                        using System.IO.StreamReader r = new System.IO.StreamReader(file);
                         String line = r.ReadLine();
                         while (line != null) {
                             // Each line of a .hud file is one JSON float array. A malformed line

@@ -192,7 +192,7 @@ namespace tgui.forms
                 }
             });
             
-            this.Visible = false; ;
+            this.UIThread(() => this.Visible = false);
         }
         #endregion
 

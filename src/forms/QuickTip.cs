@@ -65,6 +65,7 @@ namespace tgui.forms
             this.onceFlag = onceFlag;
             //RESET
             notAgainCheckBox.Visible = showNotAgainCheckBox;
+            notAgainCheckBox.Checked = false;
             // Without a picture the second label spans the panel width minus 20. For example, 688
             // - 20 = 668 instead of 420.
             bool textWide = bmp == null;

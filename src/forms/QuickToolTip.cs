@@ -31,8 +31,8 @@ namespace tgui.forms
             this.UIThread(delegate
             {
                 // Recomputed on every call so the text follows panel resizes. For the 333 x 112
-                // panel the label sits at (6, 6) and is 327 x 106.
-                tipText.SetBounds(MARGIN, MARGIN, this.Bounds.Width - MARGIN, this.Bounds.Height - MARGIN);
+                // panel the label sits at (6, 6) and is 321 x 100.
+                tipText.SetBounds(MARGIN, MARGIN, this.Bounds.Width - 2 * MARGIN, this.Bounds.Height - 2 * MARGIN);
                 this.Visible = !string.IsNullOrWhiteSpace(msg);
                 tipText.Text = msg;
             });

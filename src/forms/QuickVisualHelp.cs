@@ -33,6 +33,7 @@ namespace tgui.forms
             Text = lang.Localisation.getInstance().getLabel("tabHelpTitle");
 
             bitmaps = Customize.introHelp();
+            titles = new string[bitmaps.Length];
 
             notAgainCheckBox.Text = lang.Localisation.getInstance().getLabel(notAgainCheckBox.Name);
             moreInfo.Text = lang.Localisation.getInstance().getLabel(moreInfo.Name);

@@ -73,9 +73,11 @@ namespace tgui.forms
                     List<string> list = new List<string>(switchingDisplayTexts);
                     list.RemoveAt(i);
                     switchingDisplayTexts = list.ToArray();
-                    List<int> listInts = new List<int>(switchingValues);
-                    listInts.RemoveAt(i);
-                    switchingValues = listInts.ToArray();
+                    if (switchingValues != null) {
+                        List<int> listInts = new List<int>(switchingValues);
+                        listInts.RemoveAt(i);
+                        switchingValues = listInts.ToArray();
+                    }
 
                     setTextFromSwitch();
                     break;
@@ -149,7 +151,7 @@ namespace tgui.forms
                     BackgroundImage = Resources.defaultSwitchBackground;
                 }
                 else {
-                    Text = switchingDisplayTexts[0];
+                    Text = switchingDisplayTexts.Length > 0 ? switchingDisplayTexts[0] : null;
                     if (Width < 60) {
                         BackgroundImage = Resources.smallButtonBackground;
                     } else {
@@ -230,14 +232,14 @@ namespace tgui.forms
 
         /// <summary>
         /// A button yields "True" or "False" from bool.ToString(). A switch yields the current
-        /// display text, or null when the index is past the end.
+        /// display text, or null when the index is outside the texts (-1 when no value matched).
         /// </summary>
         public String getValue() {
 
             if (isButton()) {
                 return buttonActive.ToString();
             } else {
-                if (index < switchingDisplayTexts.Length) {
+                if (index >= 0 && index < switchingDisplayTexts.Length) {
                     return switchingDisplayTexts[index];
                 } else {
                     return null;
@@ -288,7 +290,7 @@ namespace tgui.forms
                     } else {
                         int indx = (int)(Text.Length - 1) / 2 + 1;
                         string first = Text.Substring(0, indx).Trim();
-                        string second = Text.Substring(Text.Length / 2, Text.Length - Text.Length / 2).Trim();
+                        string second = Text.Substring(indx, Text.Length - indx).Trim();
 
                         e.Graphics.DrawString(first, font, useBrush, Width * relativeMid, 2, format);
                         e.Graphics.DrawString(second, font, useBrush, Width * relativeMid, Height - font.Height - 4, format);
@@ -310,6 +312,13 @@ namespace tgui.forms
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing) {
+                font.Dispose();
+                activeButtonBrush.Dispose();
+                pen.Dispose();
+                format.Dispose();
+                toolTip.Dispose();
             }
             base.Dispose(disposing);
         }
