@@ -308,6 +308,7 @@ namespace tgui
                 // Analytics is sent before anything is torn down, while settings still describe
                 // the session.
                 Analytics.getInstance().stopSession(settings, mainForm.isHotspotOn(), fpsCount == 0 ? 0 : fpsSum / fpsCount, spsCount == 0 ? 0 : spsSum / spsCount);
+                fpsSum = spsSum = fpsCount = spsCount = 0;
                 state = TRANSITION_TO_STOP;
                 mainForm.setFormTransition();
                 if (stopServer)
@@ -505,10 +506,11 @@ namespace tgui
                     sendAbsLensCmd(29, ((float)settings.currentParams.absChroma / 1000.0f));
                 }
                 // This is sent after the reset values, so it replaces the screen centre X sent
-                // above for key 17.
+                // above for key 17: the stored centre moved by half the IPD offset, or with none
+                // stored the IPD alone.
                 if (ipdValue != -1)
                 {
-                    sendAbsLensCmd(17, ipdValue / 1000.0f);
+                    sendAbsLensCmd(17, settings.currentParams.absScreenCenterX == 0 ? ipdValue / 1000.0f : settings.currentParams.absScreenCenterX / 1000.0f + ((ipdValue / 1000.0f - 0.5f) / 2));
                 }
             }
             return settings != null;
@@ -658,11 +660,12 @@ namespace tgui
                         break;
                     }
                     // Calibration goes out only after the connection exists. An IPD of 500 gives
-                    // zero offset, so it is sent only when it differs.
+                    // zero offset, so it is sent only when it differs: it moves a stored screen
+                    // centre X by half its offset, and with none stored places it alone.
                     setCalibration(settings.currentParams);
                     if (settings.currentParams.absIpd != 500)
                     {
-                        sendAbsLensCmd(17, settings.currentParams.absIpd/1000.0f);
+                        sendAbsLensCmd(17, settings.currentParams.absScreenCenterX == 0 ? settings.currentParams.absIpd / 1000.0f : settings.currentParams.absScreenCenterX / 1000.0f + ((settings.currentParams.absIpd / 1000.0f - 0.5f) / 2));
                     }                    
                     
                     //Now on to UI level - launch capture and action processor

@@ -13,6 +13,7 @@ namespace tgui.Tests
             Assert.Equal(0, UISettings.CaptureMode.getCaptureMode("none").streamMode);
             Assert.Equal(UISettings.CaptureMode.COMPATIBLE, UISettings.CaptureMode.getCaptureMode("c_bitmap").captureMode);
             Assert.Equal(UISettings.CaptureMode.STEAMVR, UISettings.CaptureMode.getCaptureMode(4).captureMode);
+            Assert.Equal(UISettings.CaptureMode.STEAMVR, UISettings.CaptureMode.getCaptureMode(UISettings.CaptureMode.getCaptureMode(4).name).captureMode);
             Assert.Equal(UISettings.CaptureMode.FAST, UISettings.CaptureMode.getCaptureMode(99).captureMode);
             Assert.Equal(UISettings.CaptureMode.FAST, UISettings.CaptureMode.getCaptureMode((string)null).captureMode);
         }

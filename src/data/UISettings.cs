@@ -384,7 +384,7 @@ namespace tgui.data
                 captureModes.Add(new CaptureMode(FORM_INDEX_LIMELIGHT, NONE, 2, DataBridge.VIDEO_MODES[2]));
                 captureModes.Add(new CaptureMode(FORM_INDEX_LIMELIGHT, NONE, 0, DataBridge.VIDEO_MODES[0]));
                 captureModes.Add(new CaptureMode(FORM_INDEX_DIRECTX, DIRECTX, 1, "d_" + DataBridge.VIDEO_MODES[1]));
-                captureModes.Add(new CaptureMode(FORM_INDEX_STEAMVR, STEAMVR, 1, "d_" + DataBridge.VIDEO_MODES[1]));
+                captureModes.Add(new CaptureMode(FORM_INDEX_STEAMVR, STEAMVR, 1, "s_" + DataBridge.VIDEO_MODES[1]));
             }
 
             private CaptureMode(int formIndex, int captureMode, int streamMode, string name)

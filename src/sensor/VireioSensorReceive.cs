@@ -28,7 +28,7 @@ namespace tgui.sensor
 
             if (accessor != null)
             {
-                lock (accessor)
+                lock (this)
                 {
                     accessor.Dispose();
                     accessor = null;
@@ -55,9 +55,9 @@ namespace tgui.sensor
 
             if (accessor != null)
             {
-                lock (accessor)
+                lock (this)
                 {
-                    accessor.Write(0, ref data[0]);
+                    accessor?.Write(0, ref data[0]);
                 }
             }
 

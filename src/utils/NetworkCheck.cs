@@ -147,7 +147,8 @@ namespace tgui.utils {
                         }
                         using (TcpClient tcpClient = new TcpClient()) {
                             IAsyncResult result = tcpClient.BeginConnect(testAddr, searchPort+1, null, null);
-                            var success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(500));
+                            // A refused connect also ends the wait, so only a connected client counts.
+                            var success = result.AsyncWaitHandle.WaitOne(TimeSpan.FromMilliseconds(500)) && tcpClient.Connected;
                             // Checked again after the wait, since another thread may have found
                             // the phone meanwhile.
                             if (detected || !networkCheckActive) {

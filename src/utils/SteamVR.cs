@@ -28,6 +28,7 @@ namespace tgui.utils {
                 if (regkey == null) { regkey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Valve\\Steam"); }
                 if (regkey != null) {
                     steamPath = (string)regkey.GetValue("InstallPath");
+                    regkey.Close();
                 }
                 // A null steamPath concatenates as empty, leaving a path that starts at the drive
                 // root.

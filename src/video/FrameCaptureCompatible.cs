@@ -99,7 +99,11 @@ namespace tgui.video
             }
             catch (Exception e)
             {
-                UIManager.message(UIConsts.MSG_TYPE.CRITICAL, UIConsts.MSG_LEVEL.INFO_HIGH, String.Format(Localisation.getInstance().getMsg("errCapturingFrame"), e));
+                // Interrupts come from stop() and are not reported.
+                if (!(e is ThreadInterruptedException))
+                {
+                    UIManager.message(UIConsts.MSG_TYPE.CRITICAL, UIConsts.MSG_LEVEL.INFO_HIGH, String.Format(Localisation.getInstance().getMsg("errCapturingFrame"), e));
+                }
             }
         }
     }

@@ -73,6 +73,7 @@ namespace tgui.video
             // handle.
             if (currentCaptureMode == 1)
             {
+                User32.ReleaseDC(FrameCapture.windowHandle, hDesktop);
                 hDesktop = User32.GetWindowDC(IntPtr.Zero);
             }
             sleepInaccuracy = 0;
@@ -146,7 +147,7 @@ namespace tgui.video
                     long tPassed = fpssw.ElapsedMilliseconds;
                     if (tPassed > 3000)
                     {
-                        captureFrameRate = (int)(frames / (tPassed / 1000));
+                        captureFrameRate = (int)(frames * 1000 / tPassed);
                         frames = 0;
                         fpssw.Restart();
 

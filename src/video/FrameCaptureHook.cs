@@ -178,9 +178,9 @@ namespace tgui.video
                             byte* sr = tvrHook.GetFrame(ref tWidth, ref tHeight, ref tPixelFormat, 500);
                             if (sr != null)
                             {
-                                // A new bitmap is made only when the frame width differs from the
+                                // A new bitmap is made only when the frame size differs from the
                                 // container's.
-                                if (container.b == null || container.b.Width != tWidth)
+                                if (container.b == null || container.b.Width != tWidth || container.b.Height != tHeight)
                                 {
                                     container.b = new Bitmap(tWidth, tHeight, PixelFormat.Format24bppRgb);
                                 }
@@ -235,9 +235,9 @@ namespace tgui.video
                     {
                         if (tPassed > 1000)
                         {
-                            // Frames per whole elapsed second: 210 frames in 3500 ms give 210 / 3
-                            // = 70. Only updated once more than a second has passed.
-                            captureFrameRate = (int)(frames / (tPassed / 1000));
+                            // Frames per elapsed second: 210 frames in 3500 ms give 60. Only
+                            // updated once more than a second has passed.
+                            captureFrameRate = (int)(frames * 1000 / tPassed);
                             frames = 0;
                             fpssw.Restart();
                         }
@@ -272,6 +272,7 @@ namespace tgui.video
                     UIManager.message(UIConsts.MSG_TYPE.CRITICAL, UIConsts.MSG_LEVEL.INFO_HIGH, String.Format(Localisation.getInstance().getMsg("errCapturingFrame"), e));
                 }
             }
+            User32.ReleaseDC(FrameCapture.windowHandle, hDesktop);
         }
 
         /// <summary>

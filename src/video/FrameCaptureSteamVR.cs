@@ -188,11 +188,11 @@ namespace tgui.video
                                         sr += bitmap.Width * tPixelFormat;
                                     }
                                 }
+                                sended = true;
                             }
                             bitmap.UnlockBits(bmpd);
                         }
                         phoneVR.FinishFrame();
-                        sended = true;
                         if (sended)
                         {                               
                             prepareDeliverySteamVR(container);
@@ -206,11 +206,10 @@ namespace tgui.video
                     long tPassed = fpssw.ElapsedMilliseconds;
                    
                     // Every 2 s the frame rate is refreshed and setup runs again. Once scaleRes is
-                    // set, setup uses the driver size. For example, 150 frames in 2500 ms give 150
-                    // / 2 = 75.
+                    // set, setup uses the driver size. For example, 150 frames in 2500 ms give 60.
                     if (tPassed > 2 * 1000)
                     {
-                        captureFrameRate = (int)(frames / (tPassed / 1000));
+                        captureFrameRate = (int)(frames * 1000 / tPassed);
                         frames = 0;
                         fpssw.Restart();
                         if (scaleRes)
@@ -245,6 +244,7 @@ namespace tgui.video
                     UIManager.message(UIConsts.MSG_TYPE.CRITICAL, UIConsts.MSG_LEVEL.INFO_HIGH, String.Format(Localisation.getInstance().getMsg("errCapturingFrame"), e));
                 }
             }
+            User32.ReleaseDC(FrameCapture.windowHandle, hDesktop);
         }
 
         /// <summary>
