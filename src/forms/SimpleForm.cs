@@ -62,8 +62,9 @@ namespace tgui.forms
 			captureModeButton.setValuesInit(Localisation.getInstance().getMultiLabel(captureModeButton.Name), new int[] { 3, 0, 1, 4 }, settings.captureMode.formIndex, settings.captureMode.name);
 			headtrackingModeButton.setValuesInit(Localisation.getInstance().getMultiLabel(headtrackingModeButton.Name), new int[] { 8, 0, 10, 11, 9, 1, 3, TRACK_IR_WITH_FIX }, settings.sensorType.formIndex, settings.sensorType.name);
 			qualityButton.setValuesInit(Localisation.getInstance().getMultiLabel(qualityButton.Name), new int[] { 6, 4, 2, 0 }, settings.qualitySize, "Q" + settings.qualitySize);
-			// The toggle starts on the Wifi side when the hotspot is on, as USB is set opposite.
-			connectionToggle.setValues("Wifi", "Usb", settings.hotspotActive);
+			// The toggle starts on the Wifi side when no forced IP is saved or the hotspot is on, as
+			// USB is set opposite to the hotspot.
+			connectionToggle.setValues("Wifi", "Usb", String.IsNullOrEmpty(settings.forcedIP) || settings.hotspotActive);
             mainForm.externalSetUsb(!settings.hotspotActive);
 
 
