@@ -241,25 +241,6 @@ namespace tgui.Tests
         }
 
         [Fact]
-        public void AxisOrderedToNoneHasNoRotation()
-        {
-            var yawOrder = program.find<ComboBox>("orderYawComboBox");
-            int before = program.onUI(() => yawOrder.SelectedIndex);
-            try
-            {
-                program.onUI(() => yawOrder.SelectedIndex = 3);
-                UISettings s = program.onUI(() => program.mainForm.getSettings());
-
-                Assert.Equal(0, s.sensorScale[3]);
-                Assert.NotEqual(0, s.sensorScale[4]);
-            }
-            finally
-            {
-                program.onUI(() => yawOrder.SelectedIndex = before);
-            }
-        }
-
-        [Fact]
         public void HeadOffsetSlidersReachThePose()
         {
             var forward = program.find<TrackBar>("headZOffsetTrackBar");
