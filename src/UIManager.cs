@@ -357,6 +357,15 @@ namespace tgui
             }
         }
 
+        /// <summary>
+        /// Sends screen centre X (key 17) for an IPD in thousandths: a stored absolute centre moves
+        /// by half the IPD's offset from 500, and with none stored (0) the IPD alone places it.
+        /// </summary>
+        internal void sendIpd(UISettings.LensCalibrationParams lensParams, int ipd)
+        {
+            sendAbsLensCmd(17, lensParams.absScreenCenterX == 0 ? ipd / 1000.0f : lensParams.absScreenCenterX / 1000.0f + ((ipd / 1000.0f - 0.5f) / 2));
+        }
+
         public void sendCmd(int key, int value)
         {
             if (tgManager != null)
@@ -506,11 +515,10 @@ namespace tgui
                     sendAbsLensCmd(29, ((float)settings.currentParams.absChroma / 1000.0f));
                 }
                 // This is sent after the reset values, so it replaces the screen centre X sent
-                // above for key 17: the stored centre moved by half the IPD offset, or with none
-                // stored the IPD alone.
+                // above for key 17.
                 if (ipdValue != -1)
                 {
-                    sendAbsLensCmd(17, settings.currentParams.absScreenCenterX == 0 ? ipdValue / 1000.0f : settings.currentParams.absScreenCenterX / 1000.0f + ((ipdValue / 1000.0f - 0.5f) / 2));
+                    sendIpd(settings.currentParams, ipdValue);
                 }
             }
             return settings != null;
@@ -660,12 +668,11 @@ namespace tgui
                         break;
                     }
                     // Calibration goes out only after the connection exists. An IPD of 500 gives
-                    // zero offset, so it is sent only when it differs: it moves a stored screen
-                    // centre X by half its offset, and with none stored places it alone.
+                    // zero offset, so it is sent only when it differs.
                     setCalibration(settings.currentParams);
                     if (settings.currentParams.absIpd != 500)
                     {
-                        sendAbsLensCmd(17, settings.currentParams.absScreenCenterX == 0 ? settings.currentParams.absIpd / 1000.0f : settings.currentParams.absScreenCenterX / 1000.0f + ((settings.currentParams.absIpd / 1000.0f - 0.5f) / 2));
+                        sendIpd(settings.currentParams, settings.currentParams.absIpd);
                     }                    
                     
                     //Now on to UI level - launch capture and action processor

@@ -332,10 +332,11 @@ namespace tgui.forms {
                 Size old = bmpPanel.Size;
                 bmpPanel.Width = w;
                 bmpPanel.Height = (int) (w*h);
+                float sx = (float)bmpPanel.Width / old.Width, sy = (float)bmpPanel.Height / old.Height;
                 foreach (HudRect r in finishedHudRects) {
-                    r.scale((float)bmpPanel.Width / old.Width, (float)bmpPanel.Height / old.Height);
+                    r.scale(sx, sy);
                 }
-                rect.scale((float)bmpPanel.Width / old.Width, (float)bmpPanel.Height / old.Height);
+                rect.scale(sx, sy);
                 resizeElapsed.Restart();
             }
         }

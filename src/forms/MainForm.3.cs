@@ -905,10 +905,9 @@ namespace tgui.forms
 
     private void ipdTrackBar_ValueChanged(object sender, EventArgs e)
     {
-      // absIpd is kept here because command 17 in externalLensCmd adds an offset based on it. The
-      // stored screen centre X moves by that offset; with none stored the IPD alone places it.
+      // absIpd is kept here because command 17 in externalLensCmd adds an offset based on it.
       settings.currentParams.absIpd = ipdTrackBar.Value;
-      uiManager.sendAbsLensCmd(17, settings.currentParams.absScreenCenterX == 0 ? ipdTrackBar.Value / 1000.0f : settings.currentParams.absScreenCenterX / 1000.0f + ((ipdTrackBar.Value / 1000.0f - 0.5f) / 2));
+      uiManager.sendIpd(settings.currentParams, ipdTrackBar.Value);
     }
 
     internal void externalLensCmd(int cmd, int value, bool updateIpd = true)
